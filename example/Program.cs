@@ -12,7 +12,7 @@ public class Scene
     public readonly Dictionary<string, GameObject> Objects = new Dictionary<string, GameObject>();
     public readonly VisualiztionsHandler Garage;
     public readonly LevelHandlingScript Level;
-    static readonly string[] Panels =
+    public static readonly string[] Panels =
         { "mainPanel", "PanelVisuals", "PerformancePanel", "NosPanel", "SkidsPanel", "SkidsSmokePanel" };
 
     public Scene()

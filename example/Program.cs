@@ -12,7 +12,7 @@ public class Scene
     public readonly Dictionary<string, GameObject> Objects = new Dictionary<string, GameObject>();
     public readonly VisualiztionsHandler Garage;
     public readonly LevelHandlingScript Level;
-    public static readonly string[] Panels =
+    static readonly string[] Panels =
         { "mainPanel", "PanelVisuals", "PerformancePanel", "NosPanel", "SkidsPanel", "SkidsSmokePanel" };
 
     public Scene()
@@ -58,19 +58,17 @@ public class Scene
     public bool Act(string line)
     {
         string[] words = line.Split(' ');
-        if (words.Length == 2 && Objects.TryGetValue(words[1], out GameObject found)
-            && found.GetComponent<Collider>() != null)
+        Collider collider = words.Length == 2 && Objects.TryGetValue(words[1], out GameObject found)
+            ? found.GetComponent<Collider>() : null;
+        if (collider != null && words[0] == "enter")
         {
-            if (words[0] == "enter")
-            {
-                Level.OnTriggerEnter(found.GetComponent<Collider>());
-                return true;
-            }
-            if (words[0] == "exit")
-            {
-                Level.OnTriggerExit(found.GetComponent<Collider>());
-                return true;
-            }
+            Level.OnTriggerEnter(collider);
+            return true;
+        }
+        if (collider != null && words[0] == "exit")
+        {
+            Level.OnTriggerExit(collider);
+            return true;
         }
         MethodInfo handler = typeof(VisualiztionsHandler).GetMethod(line,
             BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly, Type.EmptyTypes);
@@ -78,9 +76,14 @@ public class Scene
         return handler != null;
     }
 
+    public string ActivePanels()
+    {
+        return string.Join(",", Panels.Where(panel => Objects[panel].activeSelf));
+    }
+
     public string State()
     {
-        return "panels: " + string.Join(",", Panels.Where(panel => Objects[panel].activeSelf))
+        return "panels: " + ActivePanels()
             + " | main camera: " + Garage.MainCam.GetComponent<Camera>().enabled
             + " | SkidsCam: " + Garage.SkidsCam.activeSelf
             + " | NOsCam: " + Garage.NOsCam.activeSelf

@@ -1,16 +1,10 @@
 using System;
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
 public class HandlerTests
 {
     readonly Scene scene = new Scene();
-
-    string ActivePanels()
-    {
-        return string.Join(",", Scene.Panels.Where(panel => scene.Objects[panel].activeSelf));
-    }
 
     bool MainCamera()
     {
@@ -29,36 +23,36 @@ public class HandlerTests
         garage.PanelVisuals.SetActive(true);
         garage.PerformancePanel.SetActive(true);
         garage.NosBtn();
-        Assert.Equal("mainPanel,NosPanel", ActivePanels());
+        Assert.Equal("mainPanel,NosPanel", scene.ActivePanels());
         Assert.True(garage.NOsCam.activeSelf);
         Assert.False(MainCamera());
 
         garage.BackFromPanels();
-        Assert.Equal("mainPanel,PanelVisuals", ActivePanels());
+        Assert.Equal("mainPanel,PanelVisuals", scene.ActivePanels());
         Assert.False(garage.NOsCam.activeSelf || garage.SkidsCam.activeSelf);
         Assert.True(MainCamera());
         Assert.Equal(1, Orbit());
 
         garage.SkidsBtn();
-        Assert.Equal("mainPanel,SkidsPanel", ActivePanels());
+        Assert.Equal("mainPanel,SkidsPanel", scene.ActivePanels());
         Assert.True(garage.SkidsCam.activeSelf);
         Assert.False(MainCamera());
         garage.BackFromPanels();
         Assert.False(garage.SkidsCam.activeSelf);
         garage.SkidsSmokeBtn();
-        Assert.Equal("mainPanel,SkidsSmokePanel", ActivePanels());
+        Assert.Equal("mainPanel,SkidsSmokePanel", scene.ActivePanels());
         Assert.True(garage.SkidsCam.activeSelf);
         Assert.False(MainCamera());
 
         garage.MainCam.GetComponent<EVP.VehicleCameraController>().orbitSettings.distance = 5;
         garage.BackToMAinPanels();
-        Assert.Equal("mainPanel", ActivePanels());
+        Assert.Equal("mainPanel", scene.ActivePanels());
         Assert.True(MainCamera());
         Assert.Equal(1, Orbit());
 
         garage.NosBtn();
         garage.Maincams();
-        Assert.Equal("mainPanel,NosPanel", ActivePanels());
+        Assert.Equal("mainPanel,NosPanel", scene.ActivePanels());
         Assert.True(MainCamera());
         Assert.False(garage.NOsCam.activeSelf || garage.SkidsCam.activeSelf);
     }

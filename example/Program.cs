@@ -42,6 +42,7 @@ public class Scene
         Level.Task.SetActive(false);
         GameObject car = Add("PlayerCar", null);
         car.tag = "Player";
+        car.AddComponent<Collider>();
         Add("Body", car).AddComponent<Collider>();
         Add("Wheel", Add("Wheels", car)).AddComponent<Collider>();
         Add("Other", Add("OtherCar", null)).AddComponent<Collider>();

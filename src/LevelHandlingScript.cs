@@ -17,8 +17,8 @@ public class LevelHandlingScript : MonoBehaviour
         if (other.gameObject.transform.root.gameObject.tag.Contains("Player"))
         {
             Debug.Log("In Col : " + other.gameObject.name);
-            // The collider's direct parent must also carry a matching tag.
-            if (other.transform.parent.gameObject.tag.Contains("Player"))
+            // The collider's direct parent, where it has one, must also carry a matching tag.
+            if (other.transform.parent == null || other.transform.parent.gameObject.tag.Contains("Player"))
             {
                 Task.SetActive(true);
             }
@@ -29,7 +29,7 @@ public class LevelHandlingScript : MonoBehaviour
     {
         if (other.gameObject.transform.root.gameObject.tag.Contains("Player"))
         {
-            if (other.transform.parent.gameObject.tag.Contains("Player"))
+            if (other.transform.parent == null || other.transform.parent.gameObject.tag.Contains("Player"))
             {
                 // Any matching exit hides the prompt, even while another matching collider stays
                 // inside.

@@ -110,6 +110,11 @@ public class HandlerTests
         level.OnTriggerExit(scene.Objects["Body"].GetComponent<Collider>());
         Assert.False(level.Task.activeSelf);
 
+        level.OnTriggerEnter(scene.Objects["PlayerCar"].GetComponent<Collider>());
+        Assert.True(level.Task.activeSelf);
+        level.OnTriggerExit(scene.Objects["PlayerCar"].GetComponent<Collider>());
+        Assert.False(level.Task.activeSelf);
+
         level.OnTriggerEnter(scene.Objects["Wheel"].GetComponent<Collider>());
         level.OnTriggerEnter(scene.Objects["Other"].GetComponent<Collider>());
         Assert.False(level.Task.activeSelf);
